@@ -1,0 +1,13 @@
+[System.Serializable]
+public class muzyka : UnityEngine.MonoBehaviour {
+    public muzyka() {
+    }
+    public virtual void Awake() {
+        UnityEngine.GameObject existingMusic = UnityEngine.GameObject.Find("GameMusic");
+        // Removes any object already named GameMusic before this one is kept across scene loads.
+        if (existingMusic) UnityEngine.Object.Destroy(existingMusic);
+        UnityEngine.Object.DontDestroyOnLoad(gameObject);
+    }
+    public virtual void Main() {
+    }
+}
