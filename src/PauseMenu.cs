@@ -18,9 +18,12 @@ public class PauseMenu : UnityEngine.MonoBehaviour {
     public PauseMenu() => showSOUNDsubmenu = true;
     [System.NonSerialized]
     public static bool soundsONoff = true;
+    public virtual void Start() => StartGame();
     public virtual void StartGame() {
         UnityEngine.AudioListener.volume = 1f;
-        // The flags are only ever switched on here, so a null or different value leaves each
+        Music = UnityEngine.PlayerPrefs.GetString("Music");
+        Sounds = UnityEngine.PlayerPrefs.GetString("Sounds");
+        // The flags are only ever switched on here, so an unsaved or different value leaves each
         // static flag as it was.
         if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(Sounds, "on")) soundsONoff = true;
         if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(Music, "on")) musicONoff = true;
