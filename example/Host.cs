@@ -17,7 +17,7 @@ void Load(int level) {
     new GameObject("menu").AddComponent<PauseMenu>().MainMenuImg = new Texture { name = "pause" };
     if (level == 1) new GameObject("banner").AddComponent<AdmobBanner>();
     if (level == 2) {
-        new GameObject("music").AddComponent<muzyka>();
+        new GameObject("GameMusic").AddComponent<muzyka>();
         GameObject wall = new GameObject("wall");
         wall.AddComponent<scianka>();
         wall.transform.position = new Vector3(0f, 1.5f, 4f);

@@ -31,8 +31,8 @@ public class PauseMenu : UnityEngine.MonoBehaviour {
     public virtual void Update() {
         if (UnityEngine.Input.GetKeyDown(UnityEngine.KeyCode.Escape)) UnityEngine.Application.Quit();
         // This runs every frame and overrides the volume set in StartGame.
-        if (!musicONoff) UnityEngine.AudioListener.volume = 1f;
-        if (musicONoff) UnityEngine.AudioListener.volume = 0f;
+        if (!musicONoff) UnityEngine.AudioListener.volume = 0f;
+        if (musicONoff) UnityEngine.AudioListener.volume = 1f;
     }
     public virtual System.Collections.IEnumerator poziomzero() {
         LIVES.PAUSE = false;

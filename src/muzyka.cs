@@ -4,8 +4,8 @@ public class muzyka : UnityEngine.MonoBehaviour {
     }
     public virtual void Awake() {
         UnityEngine.GameObject existingMusic = UnityEngine.GameObject.Find("GameMusic");
-        // Removes any object already named GameMusic before this one is kept across scene loads.
-        if (existingMusic) UnityEngine.Object.Destroy(existingMusic);
+        // Removes any other object already named GameMusic before this one is kept across scene loads.
+        if (existingMusic && existingMusic != gameObject) UnityEngine.Object.Destroy(existingMusic);
         UnityEngine.Object.DontDestroyOnLoad(gameObject);
     }
     public virtual void Main() {

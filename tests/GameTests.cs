@@ -63,10 +63,10 @@ public class GameTests {
         PauseMenu.musicONoff = false;
         Click(menu, 0f, 648f);
         menu.Update();
-        Assert.Equal((true, "on", 0f), (PauseMenu.musicONoff, PlayerPrefs.GetString("Music"), AudioListener.volume));
+        Assert.Equal((true, "on", 1f), (PauseMenu.musicONoff, PlayerPrefs.GetString("Music"), AudioListener.volume));
         Click(menu, 0f, 648f);
         menu.Update();
-        Assert.Equal((false, "off", 1f), (PauseMenu.musicONoff, PlayerPrefs.GetString("Music"), AudioListener.volume));
+        Assert.Equal((false, "off", 0f), (PauseMenu.musicONoff, PlayerPrefs.GetString("Music"), AudioListener.volume));
     }
 
     [Fact]
@@ -105,10 +105,12 @@ public class GameTests {
 
     [Fact]
     public void MusicRemovesTheOldGameMusicAndIsKept() {
-        GameObject old = new GameObject("GameMusic");
-        muzyka music = new GameObject("music").AddComponent<muzyka>();
+        muzyka old = new GameObject("GameMusic").AddComponent<muzyka>();
+        old.Awake();
+        Assert.True(old.gameObject);
+        muzyka music = new GameObject("GameMusic").AddComponent<muzyka>();
         music.Awake();
-        Assert.False(old);
+        Assert.False(old.gameObject);
         Assert.True(music.gameObject.kept);
     }
 
